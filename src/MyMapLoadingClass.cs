@@ -20,14 +20,13 @@ namespace MapLibrary
             {
                 // If this check throws, the open below is never attempted.
                 bool b = await MobileMapPackage.IsDirectReadSupportedAsync(m_PackageFileName);
-                // On failure the previous package is kept, so IsOpen can still return true.
                 m_MapPackage = await MobileMapPackage.OpenAsync(m_PackageFileName);
                 success = true;
+                m_LoadError = "No error";
             }
             catch (Exception ex)
             {
-                // Only failures write this, so a later successful open leaves the old message in
-                // place.
+                m_MapPackage = null;
                 m_LoadError = ex.Message;
             }
             return success;
