@@ -19,7 +19,7 @@ namespace MapLibrary
             try
             {
                 // If this check throws, the open below is never attempted.
-                bool b = await MobileMapPackage.IsDirectReadSupportedAsync(m_PackageFileName);
+                await MobileMapPackage.IsDirectReadSupportedAsync(m_PackageFileName);
                 m_MapPackage = await MobileMapPackage.OpenAsync(m_PackageFileName);
                 success = true;
                 m_LoadError = "No error";
